@@ -3,9 +3,7 @@ using System.Data;
 using System.Text;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
-using DevExpress.BonusSkins;
 using System.IO;
-using DevExpress.Utils;
 
 namespace SGKMustahsil
 {
@@ -629,7 +627,7 @@ namespace SGKMustahsil
         {
             DataSet ds = new DataSet();
             bool sadeceKullanilmamisEvraklar = true;
-            if (radioBorc.Checked)
+            if (radioRaporBorcSorgulama.Checked)
             {
                 if (chkSadeceBorcuOlaniRaporla.Checked)
                 { sadeceKullanilmamisEvraklar = false; }

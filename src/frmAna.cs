@@ -22,6 +22,9 @@ namespace SGKMustahsil
         DateTime raporTarihi = DateTime.Today;
         public string RAPORTAKIPGUID = "";
         public string secilenMusteriID = "";
+        SGKEnum.EvrakTipi yapilanIslem = SGKEnum.EvrakTipi.Borc;
+        SGKEnum.AlimOncedenmiGerceklesti alimOncedenmiGerceklesti;
+        static int OpenFormCount = 1;
 
         public frmAna()
         {
@@ -207,7 +210,7 @@ namespace SGKMustahsil
                     MessageBox.Show("Kalan Kontor :" + kontor + "\nDosyanızdaki Satır Sayısı :" + krediSayisi + "\nSorgulayabileceğiniz Kişi Sayısı:" + yuklenecekKayitSayisi + "\n");
                 }
 
-                if (yuklenecekKayitSayisi > 400 && yapilanIslem == SGKEnum.EvrakTipi.Kesinti)
+                if (satirSayisi > 400 && yapilanIslem == SGKEnum.EvrakTipi.Kesinti)
                 {
                     MessageBox.Show("Yüklemiş olduğunuz dosyadaki satır sayısı:" + satirSayisi.ToString() + "\nSGK daki kısıtlamalardan dolayı sadece ilk 400 satır sorgulanacaktır.\nDolayısıyla bir hataya sebep olmamak için dosyalarınızı Maximum 400 Satır olacak şekilde yüklemelisiniz.");
                 }
@@ -650,6 +653,25 @@ namespace SGKMustahsil
                     progressBar1.Increment(1);
                     lblProgresbarYuzdesi.Text = progressBar1.Maximum + " - " + yuklenmeSayisi;
 
+                }
+            }
+        }
+
+        private void MusterileriListele(string unvan, string siralama)
+        {
+            DataSet dsSorgu = new DataSet();
+            dsSorgu = ws.MusteriListesi(frmGiris.appSifre, unvan, siralama);
+            DataTable dtListe = dsSorgu.Tables[0];
+            lvMusteriler.Items.Clear();
+
+            for (int i = 0; i < dtListe.Rows.Count; i++)
+            {
+                DataRow row1 = dtListe.Rows[i];
+                if (row1.RowState != DataRowState.Deleted)
+                {
+                    ListViewItem item = new ListViewItem(row1["MUSTERIID"].ToString());
+                    item.SubItems.Add(row1["UNVAN"].ToString());
+                    lvMusteriler.Items.Add(item);
                 }
             }
         }
