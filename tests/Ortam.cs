@@ -33,11 +33,11 @@ namespace SGKMustahsil.Tests
         public static string DosyaAdi = "";
         static readonly HashSet<Form> islenenler = new HashSet<Form>();
         static Timer zamanlayici;
-        static string erpBaglantisi;
+        public static string erpBaglantisi;
         static Process erp;
         static readonly string erpVeritabani = Path.Combine(Klasor, "test-erp.db");
 
-        public const string Borclar = "12345678901;1234.56\n23456789012;500\n45678901234;15000\n";
+        public const string Borclar = "12345678901;1234.56\n23456789012;500\n";
 
         /// <summary>Fresh web service file, portal debts and ERP database; no credits; then frmGiris signs in.</summary>
         public static frmAna AnaFormAc(string kullanici = "demo", string sifre = "123456")
@@ -47,7 +47,7 @@ namespace SGKMustahsil.Tests
             Mesajlar.Clear();
             File.Copy(Path.Combine(Klasor, "SGKWS.seed.xml"), Path.Combine(Klasor, "SGKWS.xml"), true);
             File.WriteAllText(Path.Combine(Klasor, "SGKBorclar.txt"), Borclar);
-            ((DataTable)typeof(WebService).GetField("yuklenenKontorler", Gizli).GetValue(null)).Rows.Clear();
+            KontorlariSil();
             ErpBaslat();
             SqlConnection.ClearAllPools();
             File.Delete(erpVeritabani);
@@ -114,6 +114,7 @@ namespace SGKMustahsil.Tests
 
         static void DiyaloglariCevapla(object sender, EventArgs e)
         {
+            islenenler.RemoveWhere(f => !f.Visible);
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
             {
                 if (!islenenler.Add(f))
@@ -144,9 +145,35 @@ namespace SGKMustahsil.Tests
             return nesne.GetType().GetMethod(ad, Gizli).Invoke(nesne, parametreler);
         }
 
+        /// <summary>Opens the page that holds the control, as a person would.</summary>
+        public static T Ac<T>(object form, string ad) where T : Control
+        {
+            T kontrol = Al<T>(form, ad);
+            DevExpress.XtraBars.TabForm tabForm = form as DevExpress.XtraBars.TabForm;
+            if (tabForm != null)
+                tabForm.TabFormControl.SelectedPage = tabForm.TabFormControl.Pages.FirstOrDefault(p => p.ContentContainer.Contains(kontrol));
+            return kontrol;
+        }
+
         public static void Tikla(object form, string buton)
         {
-            Al<Button>(form, buton).PerformClick();
+            Ac<Button>(form, buton).PerformClick();
+        }
+
+        public static void KontorlariSil()
+        {
+            ((DataTable)typeof(WebService).GetField("yuklenenKontorler", Gizli).GetValue(null)).Rows.Clear();
+        }
+
+        public static void PortalaGiris(frmAna ana)
+        {
+            Al<WebBrowser>(ana, "webBrowser1").Document.GetElementById("girisYap").InvokeMember("click");
+        }
+
+        public static void DosyadanYukle(frmAna ana, string dosya)
+        {
+            Al<TextBox>(ana, "txtDosyaYolu").Text = dosya;
+            Tikla(ana, "btnSistemeYukle");
         }
 
         public static string Dosya(string ad, params string[] satirlar)

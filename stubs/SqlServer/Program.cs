@@ -127,7 +127,7 @@ byte[] Calistir(string sql)
         lock (kilit)
         {
             bool yeni = !File.Exists(veritabani);
-            using SqliteConnection baglanti = new SqliteConnection("Data Source=" + veritabani);
+            using SqliteConnection baglanti = new SqliteConnection("Data Source=" + veritabani + ";Pooling=False");
             baglanti.Open();
             if (yeni)
                 new SqliteCommand(File.ReadAllText(sema), baglanti).ExecuteNonQuery();
