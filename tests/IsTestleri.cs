@@ -21,7 +21,7 @@ namespace SGKMustahsil.Tests
             Assert.Contains("Kullanıcı adı veya şifre hatalı.", Mesajlar);
 
             frmAna ana = GirisYap("demo", "123456");
-            Assert.NotNull(ana);
+            Assert.Same(Al<DevExpress.XtraBars.TabFormPage>(ana, "tabFormPageSGKPortali"), ana.TabFormControl.SelectedPage);
             WebBrowser tarayici = Al<WebBrowser>(ana, "webBrowser1");
             Assert.Equal("https://uyg.sgk.gov.tr/TAKEP/Welcome.do", tarayici.Url.ToString());
             Assert.Equal("11111111110", tarayici.Document.GetElementById("mernisNo").InnerText);
