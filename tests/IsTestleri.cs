@@ -117,6 +117,8 @@ namespace SGKMustahsil.Tests
             frmAna ana = AnaFormAc();
             WebService.KontorYukle("1001", 5);
             Al<RadioButton>(ana, "radioERPdenSorgulama").Checked = true;
+            Tikla(ana, "btnSistemeYukle");
+            Assert.Equal(new[] { "12345678901", "45678901234" }, Satirlar(Al<ListView>(ana, "lvListeBorcSorgu"), 1));
             Al<RadioButton>(ana, "radioKesinti").Checked = true;
             Tikla(ana, "btnSistemeYukle");
             ListView liste = Al<ListView>(ana, "lvListeKesinti");
