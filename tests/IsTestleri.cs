@@ -207,7 +207,7 @@ namespace SGKMustahsil.Tests
             Assert.Equal("Şifreniz değiştirildi.", Mesajlar.Last());
             Assert.Equal("", Al<TextBox>(ana, "txtYeniSifre").Text);
 
-            Assert.Null(GirisYap("demo", "123456") == ana ? null : Application.OpenForms.OfType<frmAna>().Skip(1).FirstOrDefault());
+            Assert.Same(ana, GirisYap("demo", "123456"));
             Assert.Equal("Kullanıcı adı veya şifre hatalı.", Mesajlar.Last());
             Assert.NotSame(ana, GirisYap("demo", "yenisifre"));
         }

@@ -33,7 +33,7 @@ namespace SGKMustahsil.Tests
         public static string DosyaAdi = "";
         static readonly HashSet<Form> islenenler = new HashSet<Form>();
         static Timer zamanlayici;
-        public static string erpBaglantisi;
+        static string erpBaglantisi;
         static Process erp;
         static readonly string erpVeritabani = Path.Combine(Klasor, "test-erp.db");
 
