@@ -87,6 +87,7 @@ namespace SGKMustahsil
                             #region Kesinti DosyaTanimlama
                             if (SayfaninYuklenmesiniBekle() && yapilanIslem == SGKEnum.EvrakTipi.Kesinti)//KESİNTİ işlemi ise
                                 DosyaTanimlamaIslemleriBaslangici();
+                            if (kesintiSorgulamaListesiNumarasi == "") break;//Dönem dosyası açılamadı
                             #endregion
 
                             SayfaninYuklenmesiniBekle();
@@ -141,6 +142,7 @@ namespace SGKMustahsil
                                         #endregion
 
                                         bool tckimlikBaglantiOlustu = true;
+                                        int kayitDenemeSayisi = 0;
                                         #region Müşterinin TcKimlik Numarası Kutucuğuna Yazar
                                         if (tckimlikBaglantiOlustu && mustahsilBilgisiniSayfayaYaz(MUSTERIKODU, TCKIMLIKNO, VERGINUMARASI))// burada yazılan Müşterinin tc Kimlik numara kutucuğuna bilgi yazıyor ve butona tıkladıktan sonra sonuca bir bakıyor ve dönüyor
                                         {
@@ -215,9 +217,13 @@ namespace SGKMustahsil
                                                                 ws.MusteriDataKaydet(frmGiris.appSifre, TCKIMLIKNO, frmGiris.MUSTERIID, TAKIPGUID, double.Parse(okunanBorc.Replace(".", ",")), urunAlimTarihi, MUSTERIADSOYADUNVAN, kesintiSorgulamaListesiNumarasi, yapilanIslem.ToString(), 0, 0);
                                                                 break;
                                                             }
-                                                            catch (Exception)
+                                                            catch (Exception ex)
                                                             {
-
+                                                                if (++kayitDenemeSayisi >= 3)
+                                                                {
+                                                                    MessageBox.Show(TCKIMLIKNO + " için sorgulama sonucu servise kaydedilemedi.\n" + ex.Message);
+                                                                    break;
+                                                                }
                                                             }
                                                         }
                                                     }
@@ -236,9 +242,13 @@ namespace SGKMustahsil
                                                             ws.MusteriDataKaydet(frmGiris.appSifre, TCKIMLIKNO, frmGiris.MUSTERIID, TAKIPGUID, 0, urunAlimTarihi, MUSTERIADSOYADUNVAN, kesintiSorgulamaListesiNumarasi, yapilanIslem.ToString(), 0, 0);
                                                             break;
                                                         }
-                                                        catch (Exception)
+                                                        catch (Exception ex)
                                                         {
-
+                                                            if (++kayitDenemeSayisi >= 3)
+                                                            {
+                                                                MessageBox.Show(TCKIMLIKNO + " için sorgulama sonucu servise kaydedilemedi.\n" + ex.Message);
+                                                                break;
+                                                            }
                                                         }
                                                     }
                                                 }
@@ -256,9 +266,13 @@ namespace SGKMustahsil
                                                         ws.MusteriDataKaydet(frmGiris.appSifre, TCKIMLIKNO, frmGiris.MUSTERIID, TAKIPGUID, 0, urunAlimTarihi, MUSTERIADSOYADUNVAN, kesintiSorgulamaListesiNumarasi, yapilanIslem.ToString(), 0, 0);
                                                         break;
                                                     }
-                                                    catch (Exception)
+                                                    catch (Exception ex)
                                                     {
-
+                                                        if (++kayitDenemeSayisi >= 3)
+                                                        {
+                                                            MessageBox.Show(TCKIMLIKNO + " için sorgulama sonucu servise kaydedilemedi.\n" + ex.Message);
+                                                            break;
+                                                        }
                                                     }
                                                 }
                                             }
@@ -278,9 +292,13 @@ namespace SGKMustahsil
                                                     ws.MusteriDataKaydet(frmGiris.appSifre, TCKIMLIKNO, frmGiris.MUSTERIID, TAKIPGUID, 0, urunAlimTarihi, MUSTERIADSOYADUNVAN, kesintiSorgulamaListesiNumarasi, yapilanIslem.ToString(), 0, 0);
                                                     break;
                                                 }
-                                                catch (Exception)
+                                                catch (Exception ex)
                                                 {
-
+                                                    if (++kayitDenemeSayisi >= 3)
+                                                    {
+                                                        MessageBox.Show(TCKIMLIKNO + " için sorgulama sonucu servise kaydedilemedi.\n" + ex.Message);
+                                                        break;
+                                                    }
                                                 }
                                             }
                                         }
@@ -317,6 +335,10 @@ namespace SGKMustahsil
                                 butonKapat();
                             }
                             catch (SqlException)
+                            {
+                                MessageBox.Show(TCKNO + " için Cari SQL Sorgunuzda bir hata var. Sorgu çalıştırılamadı.");
+                            }
+                            finally
                             {
                                 conn.Close();
                             }                            
@@ -471,10 +493,11 @@ namespace SGKMustahsil
                 baglanti.Close();
                 calisti = true;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
                 baglanti.Close();
                 calisti = false;
+                MessageBox.Show("SQL Sorgunuzda bir hata var. Sorgu çalıştırılamadı.\n" + ex.Message);
             }
             return calisti;
 
@@ -592,7 +615,7 @@ namespace SGKMustahsil
                     }
 
                     int bitis = html.IndexOf("&nbsp;TL", baslangic);
-                    okunan = html.Substring(baslangic + 19, bitis - baslangic - 19);//19 Length
+                    okunan = html.Substring(baslangic + aramaKodu.Length, bitis - baslangic - aramaKodu.Length).Trim();
                 }
                 catch
                 {
@@ -670,9 +693,16 @@ namespace SGKMustahsil
         {
             if (SayfaninYuklenmesiniBekle())
             {
+                int denemeSayisi = 0;
             donemDosyalariListesiniGetir:
+                if (++denemeSayisi > 3)
+                {
+                    MessageBox.Show("SGK Portalında dönem dosyası açılamadı.\nSistem düzeldiğinde yarım kalan işlemlerden devam edebilirsiniz.");
+                    kesintiSorgulamaListesiNumarasi = "";
+                    return;
+                }
                 HtmlElement donemDosyasiKayitlariTablosu = webBrowser1.Document.GetElementById("users2");// Dönem Dosyası Tablosunu Bulur. Bu tablonun bir row'unda en az 1 tane row vardır. O da bizim dönem dosyalarının question boxlardır.
-                if (donemDosyasiKayitlariTablosu == null)
+                if (donemDosyasiKayitlariTablosu == null || donemDosyasiKayitlariTablosu.GetElementsByTagName("tr").Count < 2)
                 {
                     donemDosyasiIslemleriYeniDosyaOlustur();
                     SayfaninYuklenmesiniBekle();
@@ -680,6 +710,8 @@ namespace SGKMustahsil
                     {
                         MessageBox.Show("SGK Sisteminde bir Hata oluştu.\nİşlem Durdurulacaktır.Sistem düzeldiğinde yarım kalan işlemlerden devam edebilirsiniz.");
                         webBrowser1.Refresh(WebBrowserRefreshOption.Completely);
+                        kesintiSorgulamaListesiNumarasi = "";
+                        return;
                     }
                     goto donemDosyalariListesiniGetir;
                 }
@@ -691,7 +723,7 @@ namespace SGKMustahsil
                 Ay = dtpUrunAlimTarihi.Value.Month.ToString();
                 if (Ay.Length == 1) Ay = "0" + Ay;
                 sorgulanacakDonemDosyasiAy = Yil + "/" + Ay;//   2014/08
-                if (rowDonemDosyasiTablosu.Count > 0)// Rowlarda row varsa row sayısı 1 second row'daki ilk Question box tıklar.
+                if (rowDonemDosyasiTablosu.Count > 1)// Rowlarda row varsa row sayısı 1 second row'daki ilk Question box tıklar.
                 {
                     HtmlElement donemDosyasiRow = rowDonemDosyasiTablosu[1];
                     HtmlElementCollection kutuColumn = donemDosyasiRow.GetElementsByTagName("td"); //tüm td taglarını bulur
@@ -738,12 +770,13 @@ namespace SGKMustahsil
             if (SayfaninYuklenmesiniBekle())
             {
                 HtmlElement donemDosyasiKayitlariTablosu = webBrowser1.Document.GetElementById("users2");// Dönem Dosyası Tablosunu Bulur. Bu tablonun bir row'unda en az 1 tane row vardır. O da bizim dönem dosyalarının question boxlardır.
+                if (donemDosyasiKayitlariTablosu == null) return;
                 HtmlElementCollection rowDonemDosyasiTablosu = donemDosyasiKayitlariTablosu.GetElementsByTagName("tr"); //tr taglarını getirir
-                HtmlElement donemDosyasiRow = rowDonemDosyasiTablosu[1];
-                HtmlElementCollection kutuColumn = donemDosyasiRow.GetElementsByTagName("td"); //tüm td taglarını bulur
-                HtmlElement donemListesiQuestionBox = kutuColumn[0];
                 if (rowDonemDosyasiTablosu.Count > 1)// Rowlarda row varsa row sayısı 1 second row'daki ilk Question box tıklar.
                 {
+                    HtmlElement donemDosyasiRow = rowDonemDosyasiTablosu[1];
+                    HtmlElementCollection kutuColumn = donemDosyasiRow.GetElementsByTagName("td"); //tüm td taglarını bulur
+                    HtmlElement donemListesiQuestionBox = kutuColumn[0];
                     kesintiSorgulamaListesiNumarasi = kutuColumn[1].OuterText;
                     donemListesiQuestionBox.InvokeMember("click");
                 }

@@ -305,49 +305,55 @@ namespace SGKMustahsil
                     progressBar1.Maximum = yuklenecekKayitSayisi;
                     lblProgresbarYuzdesi.Text = progressBar1.Maximum + " - 0";
 
-                    while ((line = trInput.ReadLine()) != null)
+                    try
                     {
-                        Application.DoEvents();
-                        if (yuklenmeSayisi < yuklenecekKayitSayisi)
+                        while ((line = trInput.ReadLine()) != null)
                         {
-                            bool gonderimSonuc = false;
+                            Application.DoEvents();
+                            if (yuklenmeSayisi < yuklenecekKayitSayisi)
+                            {
+                                bool gonderimSonuc = false;
 
 
-                            if (yapilanIslem == SGKEnum.EvrakTipi.Borc)
-                            {
-                                string[] kayit = line.Split(';');
-                                if (kayit.Length == 1)
+                                if (yapilanIslem == SGKEnum.EvrakTipi.Borc)
                                 {
-                                    string TCKIMLIKNO = kayit[0].Trim().Replace(" ", "");
-                                    if (TCKIMLIKNO != "")
-                                        gonderimSonuc = ws.MusteriDataKaydetDosyaYukleme(frmGiris.appSifre, TCKIMLIKNO, frmGiris.MUSTERIID, TAKIPGUID, 0, urunAlimTarihi, "", yapilanIslem.ToString(), 0, 0);
-                                }
-                            }
-                            else
-                            {
-                                string[] kayit = line.Split(';');
-                                if (kayit.Length == 2)
-                                {
-                                    string TCKIMLIKNO = kayit[0].Trim().Replace(" ", "");
-                                    if (TCKIMLIKNO != "")
+                                    string[] kayit = line.Split(';');
+                                    if (kayit.Length == 1)
                                     {
-                                        string SGKODENENTUTAR = kayit[1].Trim().Replace(" ", "");
-                                        gonderimSonuc = ws.MusteriDataKaydetDosyaYukleme(frmGiris.appSifre, TCKIMLIKNO, frmGiris.MUSTERIID, TAKIPGUID, 0, urunAlimTarihi, "", yapilanIslem.ToString(), double.Parse(SGKODENENTUTAR), 0);
+                                        string TCKIMLIKNO = kayit[0].Trim().Replace(" ", "");
+                                        if (TCKIMLIKNO != "")
+                                            gonderimSonuc = ws.MusteriDataKaydetDosyaYukleme(frmGiris.appSifre, TCKIMLIKNO, frmGiris.MUSTERIID, TAKIPGUID, 0, urunAlimTarihi, "", yapilanIslem.ToString(), 0, 0);
                                     }
                                 }
-                            }
+                                else
+                                {
+                                    string[] kayit = line.Split(';');
+                                    if (kayit.Length == 2)
+                                    {
+                                        string TCKIMLIKNO = kayit[0].Trim().Replace(" ", "");
+                                        if (TCKIMLIKNO != "")
+                                        {
+                                            string SGKODENENTUTAR = kayit[1].Trim().Replace(" ", "");
+                                            if (!SGKODENENTUTAR.Contains(",")) SGKODENENTUTAR = SGKODENENTUTAR.Replace(".", ",");
+                                            gonderimSonuc = ws.MusteriDataKaydetDosyaYukleme(frmGiris.appSifre, TCKIMLIKNO, frmGiris.MUSTERIID, TAKIPGUID, 0, urunAlimTarihi, "", yapilanIslem.ToString(), double.Parse(SGKODENENTUTAR), 0);
+                                        }
+                                    }
+                                }
 
-                            yuklenmeSayisi++;
-                            progressBar1.Increment(1);
-                            lblProgresbarYuzdesi.Text = progressBar1.Maximum + " - " + yuklenmeSayisi;
+                                yuklenmeSayisi++;
+                                progressBar1.Increment(1);
+                                lblProgresbarYuzdesi.Text = progressBar1.Maximum + " - " + yuklenmeSayisi;
+                            }
                         }
                     }
-
-                    trInput.Close();
-                    trInput = null;
-                    btnSistemeYukle.Enabled = true;
-                    btnDosyaSec.Enabled = true;
-                    btnSorgulamayaBasla.Enabled = true;
+                    finally
+                    {
+                        trInput.Close();
+                        trInput = null;
+                        btnSistemeYukle.Enabled = true;
+                        btnDosyaSec.Enabled = true;
+                        btnSorgulamayaBasla.Enabled = true;
+                    }
 
                     SorgulanacakTCKNOGetir();
                 }
@@ -444,10 +450,10 @@ namespace SGKMustahsil
                     Comsqldb.Close();
                 }
 
+                btnSistemeYukle.Enabled = true;
+                btnSorgulamayaBasla.Enabled = true;
                 if (hataSorgulamada == true)
                 {
-                    btnSistemeYukle.Enabled = true;
-                    btnSorgulamayaBasla.Enabled = true;
                     SorgulanacakTCKNOGetir();
                 }
                 else

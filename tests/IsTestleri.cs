@@ -48,6 +48,11 @@ namespace SGKMustahsil.Tests
             Assert.Equal("", ErpDegeri("SELECT SGKBORC FROM CARI WHERE MUSTERIKODU = 'M003'"));
             Assert.Equal("Kalan : 3", Al<Button>(ana, "btnKalanKontor").Text);
             Assert.Equal("Sorgulama Tamamlandı.", Al<Label>(ana, "lblMesaj").Text);
+
+            frmGiris.sqlCariUpdate = "UPDATE OLMAYAN SET SGKBORC = #BORC";
+            DosyadanYukle(ana, Dosya("borc.txt", "12345678901"));
+            Tikla(ana, "btnSorgulamayaBasla");
+            Assert.StartsWith("SQL Sorgunuzda bir hata var. Sorgu çalıştırılamadı.", Mesajlar.Single());
         }
     
         [Fact]
@@ -109,6 +114,12 @@ namespace SGKMustahsil.Tests
             DosyadanYukle(ana, dosya);
             Assert.Equal(new[] { "12345678901" }, Satirlar(Al<ListView>(ana, "lvListeBorcSorgu"), 1));
             Assert.Equal(1, new WebService().YarimKalanSorgulamaListesi("", "1001", ana.Text, "Borc").Tables[0].Rows.Count);
+
+            Al<RadioButton>(ana, "radioKesinti").Checked = true;
+            DosyadanYukle(ana, Dosya("kesinti.txt", "12345678901;1500.50"));
+            Assert.Equal(new[] { "1500,5" }, Satirlar(Al<ListView>(ana, "lvListeKesinti"), 5));
+            Assert.Throws<FormatException>(() => DosyadanYukle(ana, Dosya("kesinti.txt", "12345678901;tutar")));
+            Assert.True(Al<Button>(ana, "btnSistemeYukle").Enabled);
         }
 
         [Fact]
@@ -128,6 +139,7 @@ namespace SGKMustahsil.Tests
             frmGiris.sqlKesinti = "SELECT OLMAYAN FROM ALIM";
             Tikla(ana, "btnSistemeYukle");
             Assert.Equal(new[] { "Kesinti SQL Sorgunuzda bir hata var. Sorgu çalıştırılamadı.", "İşlem Sırasında bir Hata oluştu." }, Mesajlar);
+            Assert.True(Al<Button>(ana, "btnSistemeYukle").Enabled);
         }
 
         [Fact]
