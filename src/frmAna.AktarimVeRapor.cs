@@ -463,7 +463,7 @@ namespace SGKMustahsil
             }
         }
 
-        private void lblKalanKontor_MouseHover(object sender, EventArgs e)
+        private void btnKalanKontor_MouseHover(object sender, EventArgs e)
         {
             btnKalanKontor.Text = "Kalan : " + ws.KalanKonturSayisi(frmGiris.appSifre, frmGiris.MUSTERIID).ToString();
             btnKalanKontorRapor.Text = btnKalanKontor.Text;
@@ -697,7 +697,7 @@ namespace SGKMustahsil
             }
         }
 
-        private void btnRaporSCV_Click(object sender, EventArgs e)
+        private void btnRaporCSV_Click(object sender, EventArgs e)
         {
             if (yapilanIslemTipiRapor == SGKEnum.EvrakTipi.Borc)
             {

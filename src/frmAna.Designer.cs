@@ -103,7 +103,7 @@ namespace SGKMustahsil
             this.lblRaporAlimToplami = new System.Windows.Forms.Label();
             this.lblRaporKesintiToplami = new System.Windows.Forms.Label();
             this.btnRaporExcel = new System.Windows.Forms.Button();
-            this.btnRaporSCV = new System.Windows.Forms.Button();
+            this.btnRaporCSV = new System.Windows.Forms.Button();
             this.btnRaporTXT = new System.Windows.Forms.Button();
             this.lblEskiSifre = new System.Windows.Forms.Label();
             this.txtEskiSifre = new System.Windows.Forms.TextBox();
@@ -224,7 +224,7 @@ namespace SGKMustahsil
             this.tabFormContentContainer3.Controls.Add(this.lblRaporAlimToplami);
             this.tabFormContentContainer3.Controls.Add(this.lblRaporKesintiToplami);
             this.tabFormContentContainer3.Controls.Add(this.btnRaporExcel);
-            this.tabFormContentContainer3.Controls.Add(this.btnRaporSCV);
+            this.tabFormContentContainer3.Controls.Add(this.btnRaporCSV);
             this.tabFormContentContainer3.Controls.Add(this.btnRaporTXT);
             this.tabFormContentContainer3.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tabFormContentContainer3.Name = "tabFormContentContainer3";
@@ -247,7 +247,7 @@ namespace SGKMustahsil
             this.webBrowser1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.webBrowser1.Name = "webBrowser1";
             this.webBrowser1.TabIndex = 0;
-            this.webBrowser1.DocumentCompleted += new System.Windows.Forms.WebBrowserDocumentCompletedEventHandler(this.sayfaYuklenmesiniBekle);
+            this.webBrowser1.DocumentCompleted += new System.Windows.Forms.WebBrowserDocumentCompletedEventHandler(this.webBrowser1_DocumentCompleted);
             // 
             // lblBrowserYapilanIslem
             // 
@@ -337,7 +337,7 @@ namespace SGKMustahsil
             this.btnKalanKontor.Size = new System.Drawing.Size(160, 28);
             this.btnKalanKontor.TabIndex = 4;
             this.btnKalanKontor.Text = "Kalan :";
-            this.btnKalanKontor.MouseHover += new System.EventHandler(this.lblKalanKontor_MouseHover);
+            this.btnKalanKontor.MouseHover += new System.EventHandler(this.btnKalanKontor_MouseHover);
             // 
             // lblDosyaYolu
             // 
@@ -625,7 +625,7 @@ namespace SGKMustahsil
             this.btnKalanKontorRapor.Size = new System.Drawing.Size(160, 28);
             this.btnKalanKontorRapor.TabIndex = 5;
             this.btnKalanKontorRapor.Text = "Kalan :";
-            this.btnKalanKontorRapor.MouseHover += new System.EventHandler(this.lblKalanKontor_MouseHover);
+            this.btnKalanKontorRapor.MouseHover += new System.EventHandler(this.btnKalanKontor_MouseHover);
             // 
             // cmbDosyaNumaralari
             // 
@@ -850,14 +850,14 @@ namespace SGKMustahsil
             this.btnRaporExcel.Text = "Excel";
             this.btnRaporExcel.Click += new System.EventHandler(this.btnRaporExcel_Click);
             // 
-            // btnRaporSCV
+            // btnRaporCSV
             // 
-            this.btnRaporSCV.Location = new System.Drawing.Point(872, 590);
-            this.btnRaporSCV.Name = "btnRaporSCV";
-            this.btnRaporSCV.Size = new System.Drawing.Size(95, 26);
-            this.btnRaporSCV.TabIndex = 24;
-            this.btnRaporSCV.Text = "CSV";
-            this.btnRaporSCV.Click += new System.EventHandler(this.btnRaporSCV_Click);
+            this.btnRaporCSV.Location = new System.Drawing.Point(872, 590);
+            this.btnRaporCSV.Name = "btnRaporCSV";
+            this.btnRaporCSV.Size = new System.Drawing.Size(95, 26);
+            this.btnRaporCSV.TabIndex = 24;
+            this.btnRaporCSV.Text = "CSV";
+            this.btnRaporCSV.Click += new System.EventHandler(this.btnRaporCSV_Click);
             // 
             // btnRaporTXT
             // 
@@ -972,8 +972,8 @@ namespace SGKMustahsil
             this.Name = "frmAna";
             this.TabFormControl = this.tabFormControl1;
             this.Text = "SGK Müstahsil";
-            this.Load += new System.EventHandler(this.frmGiris_Load);
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmGiris_KeyDown);
+            this.Load += new System.EventHandler(this.frmAna_Load);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmAna_KeyDown);
             this.tabFormContentContainer1.ResumeLayout(false);
             this.tabFormContentContainer1.PerformLayout();
             this.tabFormContentContainer2.ResumeLayout(false);
@@ -1080,7 +1080,7 @@ namespace SGKMustahsil
         private System.Windows.Forms.Label lblRaporAlimToplami;
         private System.Windows.Forms.Label lblRaporKesintiToplami;
         private System.Windows.Forms.Button btnRaporExcel;
-        private System.Windows.Forms.Button btnRaporSCV;
+        private System.Windows.Forms.Button btnRaporCSV;
         private System.Windows.Forms.Button btnRaporTXT;
         private System.Windows.Forms.Label lblEskiSifre;
         private System.Windows.Forms.TextBox txtEskiSifre;

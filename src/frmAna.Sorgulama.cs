@@ -547,7 +547,7 @@ namespace SGKMustahsil
         public bool SayfaninYuklenmesiniBekle()
         {
             bool SUCCESS = false;//SAYFA YUKLENMEDI MI? 
-            tabloBagimliMi:
+            yuklenmeyiBekle:
             WebBrowserReadyState readyState = WebBrowserReadyState.Uninitialized;
             int MaxWaitTime = 100000;
             int waitCounter = 0;
@@ -577,7 +577,7 @@ namespace SGKMustahsil
             };
             if (readyState != WebBrowserReadyState.Complete)
             {
-                goto tabloBagimliMi;
+                goto yuklenmeyiBekle;
             }
             SUCCESS = true;
             return SUCCESS;
@@ -628,7 +628,7 @@ namespace SGKMustahsil
             return okunan;
         }
 
-        private void sayfaYuklenmesiniBekle(object sender, WebBrowserDocumentCompletedEventArgs e)
+        private void webBrowser1_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)
         {
             if (e.Url.AbsolutePath != (sender as WebBrowser).Url.AbsolutePath)
             {

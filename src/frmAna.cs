@@ -41,7 +41,7 @@ namespace SGKMustahsil
             OpenFormCount++;
         }
 
-        private void frmGiris_Load(object sender, EventArgs e)
+        private void frmAna_Load(object sender, EventArgs e)
         {
             lblBrowserYapilanIslem.Text = "SGK Portalına Giriş Yapınız.";
 
@@ -158,7 +158,7 @@ namespace SGKMustahsil
                 MessageBox.Show("Yarım Kalan Sorgulamalar Mevcut");
         }
 
-        private void frmGiris_KeyDown(object sender, KeyEventArgs e)
+        private void frmAna_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
