@@ -29,7 +29,6 @@ namespace SGKMustahsil
 
 
                 webBrowser1.Document.GetElementById("alimZamani").SetAttribute("value", "Alim Gerceklesecek");
-                string alimZamani = webBrowser1.Document.GetElementById("alimZamani").GetAttribute("value");
                 SayfaninYuklenmesiniBekle();
             }
 
@@ -59,7 +58,6 @@ namespace SGKMustahsil
                     
                     
                     webBrowser1.Document.GetElementById("alimZamani").SetAttribute("value", "Alim Gerceklesti");
-                    string alimZamani = webBrowser1.Document.GetElementById("alimZamani").GetAttribute("value");
                     
                     SayfaninYuklenmesiniBekle();
                 }
@@ -227,15 +225,13 @@ namespace SGKMustahsil
         {
             try
             {                
-                string[] kolon_basliklari = new string[lvList.Columns.Count];                
                 StreamWriter sw = new StreamWriter(dosyaAdi.Trim(), false, Encoding.Default);
                 sw.AutoFlush = true;                
                 for (int i = 0; i < lvList.Columns.Count; i++)
                 {
-                    int w = lvList.Columns[i].Width;
                     try
                     {
-                        string kolonYaz = "\t" + lvList.Columns[i].Text.ToString();
+                        string kolonYaz = "\t" + lvList.Columns[i].Text;
                         sw.Write(kolonYaz);
                     }
                     catch (Exception)
@@ -254,7 +250,7 @@ namespace SGKMustahsil
                     {
                         try
                         {
-                            l += "\t" + lvList.Items[orow].SubItems[i].Text.ToString();
+                            l += "\t" + lvList.Items[orow].SubItems[i].Text;
                         }
 
                         catch (Exception)
@@ -273,7 +269,7 @@ namespace SGKMustahsil
             }
             catch (Exception err)
             {
-                MessageBox.Show(err.Message.ToString(), "Excel Olusturma Hatası");
+                MessageBox.Show(err.Message, "Excel Olusturma Hatası");
             }
         }
 
@@ -285,24 +281,22 @@ namespace SGKMustahsil
                 try
                 {
 
-                    string[] kolon_basliklari = new string[lvList.Columns.Count];
 
                     StreamWriter sw = new StreamWriter(dosyaAdi.Trim(), false, Encoding.Default);
                     sw.AutoFlush = true;
                     string kolonlar = "";
                     for (int i = 0; i < lvList.Columns.Count; i++)
                     {
-                        int w = lvList.Columns[i].Width;
                         try
                         {
 
                             if (i == 0)
                             {
-                                kolonlar = lvList.Columns[i].Text.ToString();
+                                kolonlar = lvList.Columns[i].Text;
                             }
                             else
                             {
-                                kolonlar += ";" + lvList.Columns[i].Text.ToString();
+                                kolonlar += ";" + lvList.Columns[i].Text;
                             }
                         }
                         catch (Exception)
@@ -323,11 +317,11 @@ namespace SGKMustahsil
                             {
                                 if (i == 0)
                                 {
-                                    l = lvList.Items[orow].SubItems[i].Text.ToString();
+                                    l = lvList.Items[orow].SubItems[i].Text;
                                 }
                                 else
                                 {
-                                    l += ";" + lvList.Items[orow].SubItems[i].Text.ToString();
+                                    l += ";" + lvList.Items[orow].SubItems[i].Text;
                                 }
                             }
                             catch (Exception)
@@ -348,7 +342,7 @@ namespace SGKMustahsil
                 }
                 catch (Exception err)
                 {
-                    MessageBox.Show(err.Message.ToString(), "Excel Olusturma Hatası");
+                    MessageBox.Show(err.Message, "Excel Olusturma Hatası");
                 }
             }
             else
@@ -366,24 +360,22 @@ namespace SGKMustahsil
                 try
                 {
 
-                    string[] kolon_basliklari = new string[lvList.Columns.Count];
 
                     StreamWriter sw = new StreamWriter(dosyaAdi.Trim(), false, Encoding.Default);
                     sw.AutoFlush = true;
                     string kolonlar = "";
                     for (int i = 0; i < lvList.Columns.Count; i++)
                     {
-                        int w = lvList.Columns[i].Width;
                         try
                         {
 
                             if (i == 0)
                             {
-                                kolonlar = lvList.Columns[i].Text.ToString();
+                                kolonlar = lvList.Columns[i].Text;
                             }
                             else
                             {
-                                kolonlar += ";" + lvList.Columns[i].Text.ToString();
+                                kolonlar += ";" + lvList.Columns[i].Text;
                             }
                         }
                         catch (Exception)
@@ -404,11 +396,11 @@ namespace SGKMustahsil
                             {
                                 if (i == 0)
                                 {
-                                    l = lvList.Items[orow].SubItems[i].Text.ToString();
+                                    l = lvList.Items[orow].SubItems[i].Text;
                                 }
                                 else
                                 {
-                                    l += ";" + lvList.Items[orow].SubItems[i].Text.ToString();
+                                    l += ";" + lvList.Items[orow].SubItems[i].Text;
                                 }
                             }
                             catch (Exception)
@@ -428,7 +420,7 @@ namespace SGKMustahsil
                 }
                 catch (Exception err)
                 {
-                    MessageBox.Show(err.Message.ToString(), "Excel Olusturma Hatası");
+                    MessageBox.Show(err.Message, "Excel Olusturma Hatası");
                 }
             }
             else
@@ -592,7 +584,7 @@ namespace SGKMustahsil
                 DataRow dr = dt.Rows[i];
                 if (dr.RowState != DataRowState.Deleted)
                 {
-                    string item = dr["EVRAKTIPI"].ToString() + ";" + dr["DOSYANO"].ToString() + ";" + string.Format("{0:dd.MM.yyyy}", dr["TARIH"]).ToString() + ";" + dr["TAKIPGUID"].ToString();
+                    string item = dr["EVRAKTIPI"].ToString() + ";" + dr["DOSYANO"].ToString() + ";" + string.Format("{0:dd.MM.yyyy}", dr["TARIH"]) + ";" + dr["TAKIPGUID"].ToString();
                     cmbDosyaNumaralari.Items.Add(item);
                 }
                 btnRaporGoster.Enabled = true;
@@ -613,7 +605,7 @@ namespace SGKMustahsil
                     kesintiSorgulamaListesiNumarasi = bol[1];
                     if (bol[0] == "Borc") radioRaporBorcSorgulama.Checked = true;
                     else radioRaporKesinti.Checked = true;
-                    RAPORTAKIPGUID = bol[3].ToString();
+                    RAPORTAKIPGUID = bol[3];
                     sorgulamaTamamlandimi = false;
                     RaporListele();
                     btnSorgulamayaBasla.Enabled = true;
@@ -658,7 +650,7 @@ namespace SGKMustahsil
                     ListViewItem item = new ListViewItem(dr["ID"].ToString());
                     item.SubItems.Add(dr["TCKNO"].ToString());
                     item.SubItems.Add(dr["BORC"].ToString());
-                    item.SubItems.Add(string.Format("{0:dd.MM.yyyy}", dr["TARIH"]).ToString());
+                    item.SubItems.Add(string.Format("{0:dd.MM.yyyy}", dr["TARIH"]));
                     item.SubItems.Add(dr["ADSOYAD"].ToString());
                     if (yapilanIslemTipiRapor == SGKEnum.EvrakTipi.Kesinti)
                     {

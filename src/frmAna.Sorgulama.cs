@@ -161,7 +161,7 @@ namespace SGKMustahsil
 
 
                                                     #region MUSTERI BORC Spinin Calistirilir
-                                                    String musterisorgulamasontuUpdate = frmGiris.sqlCariUpdate.Replace("#TCKIMLIKNO", TCKIMLIKNO.Replace("'", "''")).Replace("#MUSTERIKODU", MUSTERIKODU.Replace("'", "''")).Replace("#BORC", "'" + okunanBorc.ToString().Replace(",", ".") + "'");
+                                                    String musterisorgulamasontuUpdate = frmGiris.sqlCariUpdate.Replace("#TCKIMLIKNO", TCKIMLIKNO.Replace("'", "''")).Replace("#MUSTERIKODU", MUSTERIKODU.Replace("'", "''")).Replace("#BORC", "'" + okunanBorc.Replace(",", ".") + "'");
                                                     SQLCalistir(musterisorgulamasontuUpdate);
                                                     LogKaydet(musterisorgulamasontuUpdate);
                                                     #endregion
@@ -424,7 +424,7 @@ namespace SGKMustahsil
                     item = new ListViewItem(dataRow["ID"].ToString());
                     item.SubItems.Add(dataRow["TCKNO"].ToString());
                     item.SubItems.Add(dataRow["BORC"].ToString());
-                    item.SubItems.Add(String.Format("{0:dd.MM.yyyy}", dataRow["TARIH"]).ToString());
+                    item.SubItems.Add(String.Format("{0:dd.MM.yyyy}", dataRow["TARIH"]));
                     item.SubItems.Add(dataRow["ADSOYAD"].ToString());
                     if (yapilanIslem == SGKEnum.EvrakTipi.Kesinti)
                     {

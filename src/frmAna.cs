@@ -37,7 +37,7 @@ namespace SGKMustahsil
             frmAna frm = new frmAna();
             //Don't create tabpage for child frames.
             frm.TabFormControl.Pages.Clear();
-            e.Form = (TabForm)frm;
+            e.Form = frm;
             OpenFormCount++;
         }
 
@@ -144,7 +144,7 @@ namespace SGKMustahsil
                 DataRow row1 = dtListe.Rows[i];
                 if (row1.RowState != DataRowState.Deleted)
                 {
-                    string row1String = row1["EVRAKTIPI"].ToString() + ";" + row1["DOSYANO"].ToString() + ";" + string.Format("{0:dd.MM.yyyy}", row1["TARIH"]).ToString() + ";" + row1["TAKIPGUID"].ToString();
+                    string row1String = row1["EVRAKTIPI"].ToString() + ";" + row1["DOSYANO"].ToString() + ";" + string.Format("{0:dd.MM.yyyy}", row1["TARIH"]) + ";" + row1["TAKIPGUID"].ToString();
                     cmbYarimKalanIsler.Items.Add(row1String);
                 }
 
@@ -570,7 +570,7 @@ namespace SGKMustahsil
                     ListViewItem item = new ListViewItem(row1["ID"].ToString());
                     item.SubItems.Add(row1["TCKNO"].ToString());
                     item.SubItems.Add(row1["BORC"].ToString());
-                    item.SubItems.Add(string.Format("{0:dd.MM.yyyy}", row1["TARIH"]).ToString());
+                    item.SubItems.Add(string.Format("{0:dd.MM.yyyy}", row1["TARIH"]));
                     item.SubItems.Add(row1["ADSOYAD"].ToString());
                     if (yapilanIslem == SGKEnum.EvrakTipi.Kesinti)
                     {
@@ -629,7 +629,7 @@ namespace SGKMustahsil
                     ListViewItem item = new ListViewItem(row1["ID"].ToString());
                     item.SubItems.Add(row1["TCKNO"].ToString());
                     item.SubItems.Add(row1["BORC"].ToString());
-                    item.SubItems.Add(string.Format("{0:dd.MM.yyyy}", row1["TARIH"]).ToString());
+                    item.SubItems.Add(string.Format("{0:dd.MM.yyyy}", row1["TARIH"]));
                     item.SubItems.Add(row1["ADSOYAD"].ToString());
                     if (yapilanIslem == SGKEnum.EvrakTipi.Kesinti)
                     {
@@ -741,7 +741,6 @@ namespace SGKMustahsil
                 {
                     sonuc = sayi.Substring(0, virgulneredeGeciyor);
                     sayi = sayi + "00";
-                    int uzunluk = sayi.Length;
                     kurus = sayi.Substring(virgulneredeGeciyor + 1, 2);
                 }
             }
@@ -752,7 +751,6 @@ namespace SGKMustahsil
                 {
                     sonuc = sayi.Substring(0, virgulneredeGeciyor);
                     sayi = sayi + "00";
-                    int uzunluk = sayi.Length;
                     kurus = sayi.Substring(virgulneredeGeciyor + 1, 2);
                 }
             }
