@@ -9,7 +9,7 @@ using static SGKMustahsil.Tests.Ortam;
 
 namespace SGKMustahsil.Tests
 {
-    /// <summary>One test a job of shared/JOBS.md, through frmGiris and frmAna as the program joins them.</summary>
+    /// <summary>One test for each of the program's jobs, through frmGiris and frmAna as the program joins them.</summary>
     [Collection("Program")]
     public class IsTestleri
     {
